@@ -78,9 +78,17 @@ namespace FenteRix
 
 
 
-            variables.AmountToMake = Convert.ToDouble(txtAmoutToMake.Text);
-            variables.BaseStrength = Convert.ToDouble(txtMGNic.Text);
-            variables.NicStrength = Convert.ToDouble(txtNicStrength.Text);
+            // A field that holds no number, or a ratio typed in and not chosen from the list, gets
+            // a message instead of a crash.
+            if (!double.TryParse(txtAmoutToMake.Text, out double amountToMake) || !double.TryParse(txtMGNic.Text, out double baseStrength)
+                || !double.TryParse(txtNicStrength.Text, out double nicStrength) || cmbPGVGPercentage.SelectedItem == null)
+            {
+                MessageBox.Show("Can't calculate recipe, you need to enter numbers for MG Nic, NIC Strength and Amount To Make and choose a PG/VG Percentage");
+                return;
+            }
+            variables.AmountToMake = amountToMake;
+            variables.BaseStrength = baseStrength;
+            variables.NicStrength = nicStrength;
             string[] split = cmbPGVGPercentage.SelectedItem.ToString().Split('/');
             split[0] = split[0].Replace("PG", "");
             split[1] = split[1].Replace("VG", "");
@@ -318,7 +326,7 @@ namespace FenteRix
         // key exactly.
         sw.WriteLine("MGNic=" + txtMGNic.Text);
         sw.WriteLine("NicStrength=" + txtNicStrength.Text);
-        sw.WriteLine("PGVGPercentage=" + cmbPGVGPercentage.SelectedItem.ToString());
+        sw.WriteLine("PGVGPercentage=" + cmbPGVGPercentage.Text);
         sw.WriteLine("AmountToMake=" + txtAmoutToMake.Text);
         sw.Close();
         }

@@ -171,12 +171,15 @@ namespace FenteRix.Tests
         {
             frmMain main = Start();
             // Row 0 is PG 30 / VG 70 with 7 % of flavour: 36 mg to 24 mg needs 66.67 ml of base.
-            var cases = new[] { new[] { "50PG / 50VG", "Can't calculate recipe, you need to add more VG" },
-                new[] { "0PG / 100VG", "Cant calculate recipe, you need to add more PG" } };
+            // An empty field, or a ratio typed in and not chosen (null), asks for the input.
+            const string Input = "Can't calculate recipe, you need to enter numbers for MG Nic, NIC Strength and Amount To Make and choose a PG/VG Percentage";
+            var cases = new[] { new[] { "50PG / 50VG", "Can't calculate recipe, you need to add more VG", "100" },
+                new[] { "0PG / 100VG", "Cant calculate recipe, you need to add more PG", "100" },
+                new[] { "50PG / 50VG", Input, "" }, new[] { null, Input, "100" } };
             foreach (string[] c in cases)
             {
                 Form input = Choose(main, "lstRecipes", "cmdMakeRecipe", 0);
-                Fill(input, "36", c[0], "24", "100");
+                Fill(input, "36", c[0], "24", c[2]);
                 string said = null;
                 Timer timer = new Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
@@ -219,6 +222,13 @@ namespace FenteRix.Tests
             Assert.Equal("70PG / 30VG", Find<ComboBox>(input, "cmbPGVGPercentage").SelectedItem);
             Assert.Equal("3", Find<TextBox>(input, "txtNicStrength").Text);
             Assert.Equal("30", Find<TextBox>(input, "txtAmoutToMake").Text);
+
+            // A ratio typed in and not chosen is saved as typed, and the old file is not lost.
+            ComboBox ratio = Find<ComboBox>(input, "cmbPGVGPercentage");
+            ratio.SelectedIndex = -1;
+            ratio.Text = "40/60";
+            Find<Button>(input, "cmdSaveDefault").PerformClick();
+            Assert.Equal(new[] { "MGNic=48", "NicStrength=3", "PGVGPercentage=40/60", "AmountToMake=30" }, File.ReadAllLines(DefaultsFile));
         }
 
         [Fact]
