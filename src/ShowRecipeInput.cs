@@ -150,44 +150,44 @@ namespace FenteRix
                         {
                             // When a slot's percentage is 0, its flavorNml keeps whatever value it
                             // already had and is not added to the total.
-                            variables.flavor1ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor1Percent[variables.RecipeIndex]) / 100));
+                            variables.flavor1ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor1Percent[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor1ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Flavor2Percent[variables.RecipeIndex]) != 0)
                         {
-                            variables.flavor2ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor2Percent[variables.RecipeIndex]) / 100));
+                            variables.flavor2ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor2Percent[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor2ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Flavor3Percent[variables.RecipeIndex]) != 0)
                         {
-                            variables.flavor3ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor3Percent[variables.RecipeIndex]) / 100));
+                            variables.flavor3ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor3Percent[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor3ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Flavor4Percent[variables.RecipeIndex]) != 0)
                         {
-                            variables.flavor4ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor4Percent[variables.RecipeIndex]) / 100));
+                            variables.flavor4ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor4Percent[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor4ml + variables.FlavorTotalML;
                             
                         }
                         if (Convert.ToDouble(variables.Flavor5Percent[variables.RecipeIndex]) != 0)
                         {
-                            variables.flavor5ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor5Percent[variables.RecipeIndex]) / 100));
+                            variables.flavor5ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor5Percent[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor5ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Flavor6Percent[variables.RecipeIndex]) != 0)
                         {
-                            variables.flavor6ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor6Percent[variables.RecipeIndex]) / 100));
+                            variables.flavor6ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor6Percent[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor6ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Flavor7Percent[variables.RecipeIndex]) != 0)
                         {
-                            variables.flavor7ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor7Percent[variables.RecipeIndex]) / 100));
+                            variables.flavor7ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor7Percent[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor7ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Flavor8Percent[variables.RecipeIndex]) != 0)
                         {
                            
-                            variables.flavor8ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor8Percent[variables.RecipeIndex]) / 100));
+                            variables.flavor8ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor8Percent[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor8ml + variables.FlavorTotalML;
                         }
 
@@ -195,17 +195,17 @@ namespace FenteRix
                         // PG and half VG below.
                         if (Convert.ToDouble(variables.Additive1Percent[variables.RecipeIndex]) != 0)
                         {
-                            variables.additive1ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Additive1Percent[variables.RecipeIndex]) / 100));
+                            variables.additive1ml = variables.AmountToMake * (Convert.ToDouble(variables.Additive1Percent[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.additive1ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Additive2Percent[variables.RecipeIndex]) != 0)
                         {
-                            variables.additive2ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Additive2Percent[variables.RecipeIndex]) / 100));
+                            variables.additive2ml = variables.AmountToMake * (Convert.ToDouble(variables.Additive2Percent[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.additive2ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Additive3Percent[variables.RecipeIndex]) != 0)
                         {
-                            variables.additive3ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Additive3Percent[variables.RecipeIndex]) / 100));
+                            variables.additive3ml = variables.AmountToMake * (Convert.ToDouble(variables.Additive3Percent[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.additive3ml + variables.FlavorTotalML;
                         }
                
@@ -226,60 +226,60 @@ namespace FenteRix
 
                         if (Convert.ToDouble(variables.Flavor1PercentF[variables.RecipeIndex]) != 0)
                         {
-                            variables.flavor1ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor1PercentF[variables.RecipeIndex]) / 100));
+                            variables.flavor1ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor1PercentF[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor1ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Flavor2PercentF[variables.RecipeIndex]) != 0)
                         {
-                            variables.flavor2ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor2PercentF[variables.RecipeIndex]) / 100));
+                            variables.flavor2ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor2PercentF[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor2ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Flavor3PercentF[variables.RecipeIndex]) != 0)
                         {
-                            variables.flavor3ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor3PercentF[variables.RecipeIndex]) / 100));
+                            variables.flavor3ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor3PercentF[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor3ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Flavor4PercentF[variables.RecipeIndex]) != 0)
                         {
-                            variables.flavor4ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor4PercentF[variables.RecipeIndex]) / 100));
+                            variables.flavor4ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor4PercentF[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor4ml + variables.FlavorTotalML;
                             
                         }
                         if (Convert.ToDouble(variables.Flavor5PercentF[variables.RecipeIndex]) != 0)
                         {
-                            variables.flavor5ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor5PercentF[variables.RecipeIndex]) / 100));
+                            variables.flavor5ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor5PercentF[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor5ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Flavor6PercentF[variables.RecipeIndex]) != 0)
                         {
-                            variables.flavor6ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor6PercentF[variables.RecipeIndex]) / 100));
+                            variables.flavor6ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor6PercentF[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor6ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Flavor7PercentF[variables.RecipeIndex]) != 0)
                         {
-                            variables.flavor7ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor7PercentF[variables.RecipeIndex]) / 100));
+                            variables.flavor7ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor7PercentF[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor7ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Flavor8PercentF[variables.RecipeIndex]) != 0)
                         {
                            
-                            variables.flavor8ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Flavor8PercentF[variables.RecipeIndex]) / 100));
+                            variables.flavor8ml = variables.AmountToMake * (Convert.ToDouble(variables.Flavor8PercentF[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.flavor8ml + variables.FlavorTotalML;
                         }
 
                         if (Convert.ToDouble(variables.Additive1PercentF[variables.RecipeIndex]) != 0)
                         {
-                            variables.additive1ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Additive1PercentF[variables.RecipeIndex]) / 100));
+                            variables.additive1ml = variables.AmountToMake * (Convert.ToDouble(variables.Additive1PercentF[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.additive1ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Additive2PercentF[variables.RecipeIndex]) != 0)
                         {
-                            variables.additive2ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Additive2PercentF[variables.RecipeIndex]) / 100));
+                            variables.additive2ml = variables.AmountToMake * (Convert.ToDouble(variables.Additive2PercentF[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.additive2ml + variables.FlavorTotalML;
                         }
                         if (Convert.ToDouble(variables.Additive3PercentF[variables.RecipeIndex]) != 0)
                         {
-                            variables.additive3ml = variables.AmountToMake * (Convert.ToDouble(Convert.ToDouble(variables.Additive3PercentF[variables.RecipeIndex]) / 100));
+                            variables.additive3ml = variables.AmountToMake * (Convert.ToDouble(variables.Additive3PercentF[variables.RecipeIndex]) / 100);
                             variables.FlavorTotalML = variables.additive3ml + variables.FlavorTotalML;
                         }
             }               
@@ -288,10 +288,10 @@ namespace FenteRix
 
             // PG / VG to ADD;
 
-            variables.PGmlNic = variables.NicML * Convert.ToDouble((variables.PGNicPercent / 100));
+            variables.PGmlNic = variables.NicML * (variables.PGNicPercent / 100);
             // The nicotine base is split by the ratio picked in the combo box, not by the recipe's
             // own PG/VG percentages.
-            variables.VGmlNic = variables.NicML * Convert.ToDouble((variables.VGNicPercent / 100));
+            variables.VGmlNic = variables.NicML * (variables.VGNicPercent / 100);
             // Flavours and additives are charged half to PG and half to VG, along with the PG part
             // of the nicotine base. For example, a 100 ml 50/50 recipe with 16.67 ml of 50PG/50VG
             // base and 10 ml of flavour gives 50 - 8.33 - 5 = 36.67 ml of PG.
