@@ -20,7 +20,7 @@ namespace FenteRix
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label5 = new System.Windows.Forms.Label();
             this.txtMGNic = new System.Windows.Forms.TextBox();
-            this.cmdMilligrams = new System.Windows.Forms.Label();
+            this.lblMGNic = new System.Windows.Forms.Label();
             this.cmbPGVGPercentage = new System.Windows.Forms.ComboBox();
             this.label2 = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -65,7 +65,7 @@ namespace FenteRix
             // 
             this.groupBox1.Controls.Add(this.label5);
             this.groupBox1.Controls.Add(this.txtMGNic);
-            this.groupBox1.Controls.Add(this.cmdMilligrams);
+            this.groupBox1.Controls.Add(this.lblMGNic);
             this.groupBox1.Controls.Add(this.cmbPGVGPercentage);
             this.groupBox1.Controls.Add(this.label2);
             this.groupBox1.Location = new System.Drawing.Point(36, 25);
@@ -92,14 +92,14 @@ namespace FenteRix
             this.txtMGNic.Size = new System.Drawing.Size(60, 20);
             this.txtMGNic.TabIndex = 7;
             // 
-            // cmdMilligrams
+            // lblMGNic
             // 
-            this.cmdMilligrams.AutoSize = true;
-            this.cmdMilligrams.Location = new System.Drawing.Point(63, 55);
-            this.cmdMilligrams.Name = "cmdMilligrams";
-            this.cmdMilligrams.Size = new System.Drawing.Size(43, 13);
-            this.cmdMilligrams.TabIndex = 3;
-            this.cmdMilligrams.Text = "MG Nic";
+            this.lblMGNic.AutoSize = true;
+            this.lblMGNic.Location = new System.Drawing.Point(63, 55);
+            this.lblMGNic.Name = "lblMGNic";
+            this.lblMGNic.Size = new System.Drawing.Size(43, 13);
+            this.lblMGNic.TabIndex = 3;
+            this.lblMGNic.Text = "MG Nic";
             // 
             // cmbPGVGPercentage
             // 
@@ -225,7 +225,7 @@ namespace FenteRix
         private System.Windows.Forms.Button cmdShowRecipe;
         private System.Windows.Forms.Button cmdSaveDefault;
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.Label cmdMilligrams;
+        private System.Windows.Forms.Label lblMGNic;
         private System.Windows.Forms.ComboBox cmbPGVGPercentage;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.GroupBox groupBox2;
